@@ -589,6 +589,14 @@ namespace zensatia
 
         }
 
+        private void Wizrad_Shown(object sender, EventArgs e)
+        {
+            if (uiSettings.UruchamiajEksportAutomatycznie)
+            {
+                timer1.Enabled = true;
+            }
+        }
+
         private void buttonWybierzFolder_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
@@ -914,15 +922,6 @@ namespace zensatia
 
                 UI_ZapiszUstawienia();
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

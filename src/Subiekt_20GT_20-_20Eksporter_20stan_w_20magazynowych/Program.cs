@@ -18,7 +18,6 @@ namespace zensatia
         OfficeOpenXml.ExcelPackage excelKomplety;
         PlikXml plikXml;
 
-        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Button buttonEksportuj;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.ProgressBar progressBar1;

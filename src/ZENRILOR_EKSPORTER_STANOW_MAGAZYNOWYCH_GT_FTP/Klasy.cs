@@ -59,6 +59,36 @@ namespace zensatia
         public bool Glowny { get; set; }
     }
 
+    public class WybranyMagazyn
+    {
+        public Magazyn Magazyn { get; set; }
+        public bool Wybrany { get; set; }
+        public string Nazwa
+        {
+            get { return Magazyn.Symbol; }
+        }
+    }
+
+    public enum ERodzajInfo
+    {
+        Blad,
+        Ostrzezenie,
+        Sukces,
+        Naglowek
+    }
+
+    public class WiadomoscLoga
+    {
+        public string Wiadomosc { get; set; }
+        public ERodzajInfo RodzajInfo { get; set; }
+
+        public WiadomoscLoga(string wiadomosc, ERodzajInfo rodzaj)
+        {
+            Wiadomosc = wiadomosc;
+            RodzajInfo = rodzaj;
+        }
+    }
+
     [XmlRoot(ElementName = "Stany")]
     public class PlikXml
     {

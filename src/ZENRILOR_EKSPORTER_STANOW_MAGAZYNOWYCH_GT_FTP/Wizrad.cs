@@ -19,5 +19,7 @@ namespace zensatia
         static bool ZakonczonoPowrotZNotify = true;
 
         static bool Zatrzymano = false;
+
+        static bool isZenrilor = true;
     }
 }

@@ -95,7 +95,7 @@ namespace zensatia
                 Towar tw_ = null;
                 TwKodyKreskowe tw_kod = null;
                 TwCeny tw_ceny = null;
-                TwCena tw_cena = null;
+                InsERT.TwCena tw_cena = null;
 
                 bool isExcel = uiSettings.EksportDysk_Excel || uiSettings.EksportFTP_Excel;
                 bool isXml = uiSettings.EksportDysk_Xml || uiSettings.EksportFTP_Xml;
@@ -333,7 +333,7 @@ namespace zensatia
                             {
                                 if (uiSettings.TwCena1)
                                 {
-                                    tw_cena = (TwCena)tw_ceny[uiSettings.TwCena1_Idx];
+                                    tw_cena = (InsERT.TwCena)tw_ceny[uiSettings.TwCena1_Idx];
 
                                     if (isExcel) { ws.Cells[globalWiersz, kolumnaRow++].Value = tw_cena.Netto; }
                                     if (uiSettings.TwCenyBrutto)
@@ -354,7 +354,7 @@ namespace zensatia
                             {
                                 if (uiSettings.TwCena2)
                                 {
-                                    tw_cena = (TwCena)tw_ceny[uiSettings.TwCena2_Idx];
+                                    tw_cena = (InsERT.TwCena)tw_ceny[uiSettings.TwCena2_Idx];
 
                                     if (isExcel) { ws.Cells[globalWiersz, kolumnaRow++].Value = tw_cena.Netto; }
                                     if (uiSettings.TwCenyBrutto)
