@@ -22,15 +22,24 @@ namespace tests
         public static readonly List<string> Komunikaty = new List<string>();
         public static Func<Form, bool> ObslugaOkna;
         public static readonly string Otwarte = Path.Combine(Path.GetTempPath(), "zenrilor_testy_otwarte.txt");
+        static readonly string Programy = NowyFolder();
+
+        // Mono on Linux opens a link or a mailto: by running a program of that name found on PATH:
+        // this one notes what was opened.
+        public static void Otwieracz(string cel)
+        {
+            string plik = Programy + "/" + cel;
+            Directory.CreateDirectory(Path.GetDirectoryName(plik));
+            File.WriteAllText(plik, "#!/bin/sh\necho '" + cel + "' >> " + Otwarte + "\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x \"" + plik + "\"") { UseShellExecute = false }).WaitForExit();
+        }
 
         static Pomoc()
         {
-            // a stand-in for xdg-open records what the program opens (links, e-mails)
-            string bin = Path.Combine(Path.GetTempPath(), "zenrilor_testy_bin");
-            Directory.CreateDirectory(bin);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + Otwarte + "\n");
-            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", Programy + ":" + Environment.GetEnvironmentVariable("PATH"));
+            // a window manager, so that a window can be minimised
+            Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false, RedirectStandardError = true });
+            Thread.Sleep(1000);
         }
 
         // Every test body runs on one UI thread (Mono's WinForms posts to the first one);
@@ -89,6 +98,12 @@ namespace tests
             }
         }
 
+        public static void Pompuj(int milisekundy)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < milisekundy) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
         public static T K<T>(Control okno, string nazwa) where T : Control
         {
             return (T)okno.Controls.Find(nazwa, true).Single();
@@ -125,17 +140,19 @@ namespace tests
             w.Close();
             w.Dispose();
             // Dispose calls Application.Exit: its quit message must be taken before the next modal window
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < 500) { Application.DoEvents(); Thread.Sleep(10); }
+            Pompuj(500);
         }
 
-        public static void Sql(string sql)
+        public static MySqlConnection Baza()
         {
-            using (MySqlConnection c = new MySqlConnection("Server=/run/mysqld/mysqld.sock;Protocol=Unix;Database=subiekt;User ID=" + Environment.UserName))
-            {
-                c.Open();
-                new MySqlCommand(sql, c).ExecuteNonQuery();
-            }
+            MySqlConnection c = new MySqlConnection("Server=/run/mysqld/mysqld.sock;Protocol=Unix;Database=subiekt;User ID=" + Environment.UserName);
+            c.Open();
+            return c;
+        }
+
+        public static void Sql(MySqlConnection c, string sql)
+        {
+            new MySqlCommand(sql, c).ExecuteNonQuery();
         }
 
         public static string NowyFolder()
