@@ -80,7 +80,9 @@ namespace tests
                 {
                     Komunikaty.Clear();
                     ObslugaOkna = null;
-                    try { akcja(); } catch (Exception e) { blad = e; } finally { gotowe.Set(); }
+                    try { akcja(); } catch (Exception e) { blad = e; }
+                    try { foreach (Wizrad w in Application.OpenForms.OfType<Wizrad>().ToList()) Zamknij(w); }
+                    finally { gotowe.Set(); }
                 });
                 gotowe.Wait();
             }

@@ -97,7 +97,7 @@ namespace zensatia
                 TwCeny tw_ceny = null;
                 InsERT.TwCena tw_cena = null;
 
-                bool isExcel = uiSettings.EksportDysk_Excel || uiSettings.EksportFTP_Excel;
+                bool isExcel = uiSettings.EksportDysk_Excel || uiSettings.EksportFTP_Excel || uiSettings.EksportDysk_Csv || uiSettings.EksportFTP_Csv;
                 bool isXml = uiSettings.EksportDysk_Xml || uiSettings.EksportFTP_Xml;
 
                 for (int i = 0; i < idsTw.Count; i++)
