@@ -1,10 +1,8 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using OfficeOpenXml;
@@ -42,6 +40,19 @@ namespace tests
             Ustaw(w, formaty);
             K<CheckBox>(w, "checkBoxDyskExcel").Checked = formaty.Contains("checkBoxDyskExcel");
             return folder;
+        }
+
+        // FTP export to the test server as user "jan"; the "test connection" button is pressed on its tab.
+        static void NaFtp(Wizrad w, SerwerFtp ftp, string haslo, params string[] formaty)
+        {
+            Ustaw(w, "checkBoxEksportujNaFTP");
+            Ustaw(w, formaty);
+            K<CheckBox>(w, "checkBoxFtpExcel").Checked = formaty.Contains("checkBoxFtpExcel");
+            K<TextBox>(w, "textBoxFTP_Serwer").Text = ftp.Adres;
+            K<TextBox>(w, "textBoxFTP_Uzytkownik").Text = "jan";
+            K<TextBox>(w, "textBoxFTP_Haslo").Text = haslo;
+            K<TabControl>(w, "tabControl1").SelectedTab = K<TabPage>(w, "tabPage1");
+            K<Button>(w, "buttonFTP_Polacz").PerformClick();
         }
 
         static void Eksportuj(Wizrad w)
@@ -270,12 +281,7 @@ namespace tests
                 using (SerwerFtp ftp = new SerwerFtp())
                 {
                     Wizrad w = Okno();
-                    Ustaw(w, "checkBoxEksportujNaFTP", "checkBoxFtpCSV", "checkBoxFtpXml");
-                    K<TextBox>(w, "textBoxFTP_Serwer").Text = ftp.Adres;
-                    K<TextBox>(w, "textBoxFTP_Uzytkownik").Text = "jan";
-                    K<TextBox>(w, "textBoxFTP_Haslo").Text = "tajne";
-                    K<TabControl>(w, "tabControl1").SelectedTab = K<TabPage>(w, "tabPage1");
-                    K<Button>(w, "buttonFTP_Polacz").PerformClick();
+                    NaFtp(w, ftp, "tajne", "checkBoxFtpCSV", "checkBoxFtpXml", "checkBoxFtpExcel");
                     Assert.Equal("Ustanowiono połączenie", Komunikaty.Last());
                     Eksportuj(w);
 
@@ -300,13 +306,7 @@ namespace tests
                 {
                     Wizrad w = Okno();
                     string folder = NaDysk(w, "checkBoxDyskCsv");
-                    Ustaw(w, "checkBoxEksportujNaFTP", "checkBoxFtpCSV");
-                    K<CheckBox>(w, "checkBoxFtpExcel").Checked = false;
-                    K<TextBox>(w, "textBoxFTP_Serwer").Text = ftp.Adres;
-                    K<TextBox>(w, "textBoxFTP_Uzytkownik").Text = "jan";
-                    K<TextBox>(w, "textBoxFTP_Haslo").Text = "zle";
-                    K<TabControl>(w, "tabControl1").SelectedTab = K<TabPage>(w, "tabPage1");
-                    K<Button>(w, "buttonFTP_Polacz").PerformClick();
+                    NaFtp(w, ftp, "zle", "checkBoxFtpCSV");
                     Assert.Equal("Błąd podczas łączenia z serwerem FTP", Komunikaty.Last());
                     Eksportuj(w);
 
