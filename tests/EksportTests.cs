@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using OfficeOpenXml;
@@ -243,7 +242,7 @@ namespace tests
                 Button eksportuj = K<Button>(w, "buttonEksportuj");
                 Action przezZegar = () =>
                 {
-                    typeof(Wizrad).GetField("SekundUplynelo", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 59);
+                    UstawPole(typeof(Wizrad), "SekundUplynelo", 59);
                     K<NumericUpDown>(w, "numericUpDownAutoImport").Value = 1;
                     Wywolaj(w, "timer1_Tick", null, EventArgs.Empty);
                 };
@@ -325,13 +324,12 @@ namespace tests
         {
             UI(() =>
             {
-                FieldInfo sekundy = typeof(Wizrad).GetField("SekundUplynelo", BindingFlags.NonPublic | BindingFlags.Static);
                 Wizrad w = Okno();
                 string folder = NaDysk(w, "checkBoxDyskCsv");
                 K<NumericUpDown>(w, "numericUpDownAutoImport").Value = 1;
                 Ustaw(w, "checkBoxTimer");
                 Czekaj(() => K<Label>(w, "labelPozostaloCzasu").Text == "00g:00m:58s", 5);
-                sekundy.SetValue(null, 58);
+                UstawPole(typeof(Wizrad), "SekundUplynelo", 58);
                 Czekaj(() => File.Exists(Plik(folder, "stany.csv")), 10);
                 Assert.Equal("MLOTEK", Csv(Plik(folder, "stany.csv"))[3][0]);
                 Assert.Contains("Błąd pobierania licencji. Program przechodzi w tryb demonstracyjny.", Log(w));
@@ -340,7 +338,7 @@ namespace tests
                 File.Delete(Plik(folder, "stany.csv"));
                 w = Okno(false);
                 Czekaj(() => K<Label>(w, "labelPozostaloCzasu").Text != "--", 5);
-                sekundy.SetValue(null, 58);
+                UstawPole(typeof(Wizrad), "SekundUplynelo", 58);
                 Czekaj(() => File.Exists(Plik(folder, "stany.csv")), 10);
                 Zamknij(w);
             });

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using zensatia;
@@ -145,7 +144,7 @@ namespace tests
                 Assert.False(wZasobniku());
                 Zamknij(w);
                 // the flags are static: the next window starts as after a fresh start
-                typeof(Wizrad).GetField("ZakonczonoPowrotZNotify", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+                UstawPole(typeof(Wizrad), "ZakonczonoPowrotZNotify", true);
             });
         }
 

@@ -40,14 +40,13 @@ namespace tests
             // a window manager, so that a window can be minimised
             Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false, RedirectStandardError = true });
             Thread.Sleep(1000);
+            Uruchom();
         }
 
         // Every test body runs on one UI thread (Mono's WinForms posts to the first one);
         // modal windows (message boxes, dialogs) are closed there by a timer, their titles kept.
         static readonly BlockingCollection<Action> kolejka = new BlockingCollection<Action>();
-        static readonly Thread watekUI = Uruchom();
-
-        static Thread Uruchom()
+        static void Uruchom()
         {
             Thread t = new Thread(() =>
             {
@@ -68,7 +67,6 @@ namespace tests
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
-            return t;
         }
 
         public static void UI(Action akcja)
@@ -111,11 +109,21 @@ namespace tests
             return (T)okno.Controls.Find(nazwa, true).Single();
         }
 
-        public static object Pole(object obiekt, string nazwa)
+        // A field of an object, or a static one of a type (the window's flags are static).
+        static FieldInfo PoleInfo(object obiekt, string nazwa)
         {
             Type typ = obiekt as Type ?? obiekt.GetType();
-            return typ.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-                .GetValue(obiekt is Type ? null : obiekt);
+            return typ.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+        }
+
+        public static object Pole(object obiekt, string nazwa)
+        {
+            return PoleInfo(obiekt, nazwa).GetValue(obiekt is Type ? null : obiekt);
+        }
+
+        public static void UstawPole(Type typ, string nazwa, object wartosc)
+        {
+            PoleInfo(typ, nazwa).SetValue(null, wartosc);
         }
 
         public static void Wywolaj(object obiekt, string metoda, params object[] argumenty)
