@@ -28,6 +28,8 @@ namespace tests
                 Assert.Equal("Wersja: " + UstawieniaGlobalne.Wersja, K<LinkLabel>(w, "labelWersja").Text);
                 Assert.Contains(";demo;" + UstawieniaGlobalne.Wersja + ";", stderr.ToString());
                 Assert.Contains("Hurtownia Przykładowa Sp. z o.o.", stderr.ToString());
+                ListView logi = K<ListView>(w, "listViewLogi");
+                Assert.Equal(logi.Width - 15, logi.Columns[0].Width);
 
                 K<TabControl>(w, "tabControl1").SelectedTab = K<TabPage>(w, "tabPage5");
                 Application.DoEvents();
@@ -50,19 +52,19 @@ namespace tests
                 zensatia.Properties.Settings s = zensatia.Properties.Settings.Default;
                 try
                 {
-                    s.autentykacja = false;
-                    s.user = "subiekt";
-                    s.pass = "subiekt";
-                    s.InsUser = "Kowalski";
+                    s["autentykacja"] = false;
+                    s["user"] = "subiekt";
+                    s["pass"] = "subiekt";
+                    s["InsUser"] = "Kowalski";
                     Wizrad w = Okno();
                     Assert.EndsWith("Hurtownia Przykładowa Sp. z o.o. [1.80], Kowalski", w.Text);
                     Zamknij(w);
 
-                    s.pass = "zle";
+                    s["pass"] = "zle";
                     Exception e = Assert.Throws<Exception>(() => new Wizrad(true, "demo"));
                     Assert.StartsWith("Komunikat zwrócony przez Subiekta:\n\nAccess denied for user 'subiekt'", e.Message);
 
-                    s.autoUruchom = true;
+                    s["autoUruchom"] = true;
                     w = Okno();
                     Assert.EndsWith("Hurtownia Przykładowa Sp. z o.o. [1.80], Szef", w.Text);
                     Zamknij(w);
