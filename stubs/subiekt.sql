@@ -50,7 +50,7 @@ INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Opis, tw_Charakter, tw_IdG
  (3, 'GRABIE', 'Grabie', '', NULL, 2, '', '', NULL, NULL, 2, '5901234123464', NULL, NULL, '', '', 0, 0, 1, 0),
  (4, 'KOSIARKA', 'Kosiarka', 'Zablokowana', NULL, 2, '', '', NULL, NULL, 1, NULL, 20, 0.3, '', '', 1, 1, 1, 1),
  (5, 'LOPATA', 'Łopata', '', NULL, 2, '', '', NULL, 2, 2, NULL, 1.5, NULL, '', '', 0, 0, 0, 1),
- (6, 'PILA', 'Piła ręczna', '', NULL, 1, '', '', NULL, NULL, 1, NULL, NULL, NULL, '', '', 0, 1, 0, 0),
+ (6, 'PILA', 'Piła ręczna 20"', '', NULL, 1, '', '', NULL, NULL, 1, NULL, NULL, NULL, '', '', 0, 1, 0, 0),
  (7, 'SEKATOR', 'Sekator', '', NULL, NULL, '', '', NULL, NULL, 2, NULL, NULL, NULL, '', '', 0, 0, 0, 0),
  (8, 'WIADRO', 'Wiadro 10 l', '', NULL, 2, '', '', NULL, NULL, 1, NULL, NULL, NULL, '', '', 0, 1, 0, 0);
 INSERT INTO tw_Cena (tc_IdTowar, tc_CenaNetto0, tc_CenaNetto1, tc_CenaBrutto1, tc_CenaNetto2, tc_CenaBrutto2, tc_CenaNetto3, tc_CenaBrutto3) VALUES

@@ -99,6 +99,8 @@ namespace tests
                 Assert.NotEqual("", csv[1][5]);
                 Assert.Equal(new[] { "MLOTEK", "Młotek stalowy", "10.0000", "5.0000", "15.0000", "" }, csv[3]);
                 Assert.Equal(new[] { "GRABIE", "LOPATA", "MLOTEK", "PILA", "SEKATOR", "Demo", "Demo" }, Symbole(folder));
+                // a quote in a value is doubled, the field stays one
+                Assert.Contains("\"PILA\";\"Piła ręczna 20\"\"\";\"1.0000\";", File.ReadAllText(Plik(folder, "stany.csv")));
 
                 using (ExcelPackage x = new ExcelPackage(new FileInfo(Plik(folder, "stany.xlsx"))))
                 {
@@ -285,6 +287,7 @@ namespace tests
                     Eksportuj(w);
 
                     Assert.Equal("MLOTEK", Csv(ftp.Plik("stany.csv"))[3][0]);
+                    Assert.Contains("\"PILA\";\"Piła ręczna 20\"\"\";", File.ReadAllText(ftp.Plik("stany.csv")));
                     Assert.Equal(5, Xml(ftp.Plik("stany.xml")).Root.Element("Lista").Elements("Produkt").Count());
                     using (ExcelPackage x = new ExcelPackage(new FileInfo(ftp.Plik("stany.xlsx"))))
                         Assert.Equal("LOPATA", x.Workbook.Worksheets[1].Cells[3, 1].Value);

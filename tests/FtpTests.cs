@@ -7,12 +7,14 @@ namespace tests
 {
     public class FtpTests
     {
-        [Fact]
-        public void PolaczenieIWysylkaPliku()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void PolaczenieIWysylkaPliku(bool ssl)
         {
-            using (SerwerFtp ftp = new SerwerFtp())
+            using (SerwerFtp ftp = new SerwerFtp(ssl))
             {
-                PolaczenieFTP p = new PolaczenieFTP(ftp.Adres, "jan", "tajne");
+                PolaczenieFTP p = new PolaczenieFTP(ftp.Adres, "jan", "tajne", ssl);
                 Assert.True(p.SprawdzPolaczenie());
                 Assert.True(p.Polaczono);
 
@@ -20,6 +22,9 @@ namespace tests
                 File.WriteAllText(plik, "Symbol;Stan");
                 p.WyslijPlik(plik, "stany.csv");
                 Assert.Equal("Symbol;Stan", File.ReadAllText(ftp.Plik("stany.csv")));
+
+                Assert.Equal(new[] { "stany.csv" }, p.PobierzListePlikow());
+                Assert.Equal("Symbol;Stan", File.ReadAllText(p.PobierzPlik("stany.csv")));
             }
         }
 

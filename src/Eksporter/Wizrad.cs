@@ -140,7 +140,7 @@ namespace zensatia
 
                                     for (int kol = 0; kol < kolumnaRow; kol++)
                                     {
-                                        txt += "\"" + ws.Cells[1, kol + 1].Value + "\"";
+                                        txt += "\"" + Convert.ToString(ws.Cells[1, kol + 1].Value).Replace("\"", "\"\"") + "\"";
                                         if (kol < kolumnaRow - 1)
                                         {
                                             txt += ";";
@@ -155,7 +155,7 @@ namespace zensatia
 
                                         for (int kol = 0; kol < kolumnaRow; kol++)
                                         {
-                                            txt += "\"" + ws.Cells[row + 2, kol + 1].Value + "\"";
+                                            txt += "\"" + Convert.ToString(ws.Cells[row + 2, kol + 1].Value).Replace("\"", "\"\"") + "\"";
                                             if (kol < kolumnaRow - 1)
                                             {
                                                 txt += ";";
@@ -343,7 +343,7 @@ namespace zensatia
 
                                         for (int kol = 0; kol < kolumnaRow; kol++)
                                         {
-                                            txt += "\"" + ws.Cells[1, kol + 1].Value + "\"";
+                                            txt += "\"" + Convert.ToString(ws.Cells[1, kol + 1].Value).Replace("\"", "\"\"") + "\"";
                                             if (kol < kolumnaRow - 1)
                                             {
                                                 txt += ";";
@@ -358,7 +358,7 @@ namespace zensatia
 
                                             for (int kol = 0; kol < kolumnaRow; kol++)
                                             {
-                                                txt += "\"" + ws.Cells[row + 2, kol + 1].Value + "\"";
+                                                txt += "\"" + Convert.ToString(ws.Cells[row + 2, kol + 1].Value).Replace("\"", "\"\"") + "\"";
                                                 if (kol < kolumnaRow - 1)
                                                 {
                                                     txt += ";";

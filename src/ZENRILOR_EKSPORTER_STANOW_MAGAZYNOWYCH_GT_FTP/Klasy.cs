@@ -271,6 +271,19 @@ namespace zensatia
 
         private static string FolderTemp = "ZENRILOR_SGT_EXP_STANY";
 
+        // WebClient pobierający przez FTP z ustawieniem SSL połączenia
+        private class KlientFTP : WebClient
+        {
+            public bool SSL { get; set; }
+
+            protected override WebRequest GetWebRequest(Uri address)
+            {
+                var req = (FtpWebRequest)base.GetWebRequest(address);
+                req.EnableSsl = SSL;
+                return req;
+            }
+        }
+
         public PolaczenieFTP() { }
         public PolaczenieFTP(string serwer, string uzytkownik, string haslo, bool ssl = false, string nazwaPliku = "")
         {
@@ -320,6 +333,7 @@ namespace zensatia
                 reqlst.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                 reqlst.AuthenticationLevel = System.Net.Security.AuthenticationLevel.None;
                 reqlst.ImpersonationLevel = TokenImpersonationLevel.Identification;
+                reqlst.EnableSsl = FTP_SSL;
                 using (var resplst = (FtpWebResponse)reqlst.GetResponse())
                 {
                     using (var sslst = resplst.GetResponseStream())
@@ -352,7 +366,7 @@ namespace zensatia
             {
                 if (ext.ToLower() == ".xls" || ext.ToLower() == ".xlsx" || ext.ToLower() == ".xml" || ext.ToLower() == ".csv" || ext.ToLower() == ".txt")
                 {
-                    using (WebClient ftpClient = new WebClient())
+                    using (WebClient ftpClient = new KlientFTP { SSL = FTP_SSL })
                     {
                         ftpClient.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                         byte[] fileData = ftpClient.DownloadData(FTP_Serwer + "/" + nazwaPliku);
@@ -377,7 +391,7 @@ namespace zensatia
             if (nazwaPliku != null)
             {
                 //1. Pobierz plik o wskazanej nazwie z FTP
-                using (WebClient ftpClient = new WebClient())
+                using (WebClient ftpClient = new KlientFTP { SSL = FTP_SSL })
                 {
                     ftpClient.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                     byte[] fileData = ftpClient.DownloadData(FTP_Serwer + "/" + nazwaPliku);
@@ -397,7 +411,7 @@ namespace zensatia
 
             foreach (var plikF in plikiFtp)
             {
-                using (WebClient ftpClient = new WebClient())
+                using (WebClient ftpClient = new KlientFTP { SSL = FTP_SSL })
                 {
                     ftpClient.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                     byte[] fileData = ftpClient.DownloadData(FTP_Serwer + "/" + plikF);
