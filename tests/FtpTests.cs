@@ -25,6 +25,8 @@ namespace tests
 
                 Assert.Equal(new[] { "stany.csv" }, p.PobierzListePlikow());
                 Assert.Equal("Symbol;Stan", File.ReadAllText(p.PobierzPlik("stany.csv")));
+                Assert.Equal("Symbol;Stan", File.ReadAllText(p.PrzygotujPlikiDlaImportu("stany.csv")[0]));
+                Assert.Equal("Symbol;Stan", File.ReadAllText(p.PrzygotujPlikiDlaImportu()[0]));
             }
         }
 
