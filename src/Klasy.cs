@@ -176,7 +176,7 @@ namespace zensatia
             return Cena1Brutto != null;
         }
         public string Cena2Brutto { get; set; }
-        public bool ShouldSerializeCenaCena2Brutto()
+        public bool ShouldSerializeCena2Brutto()
         {
             return Cena2Brutto != null;
         }

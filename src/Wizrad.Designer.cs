@@ -182,7 +182,7 @@ namespace zensatia
             this.notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon1.Icon")));
             this.notifyIcon1.Text = "ZENRILOR - eksporter stanów magazynowych";
             this.notifyIcon1.Visible = true;
-            this.notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseClick);
+            this.notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
             // 
             // panel2
             // 
@@ -1459,8 +1459,8 @@ namespace zensatia
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ZENRILOR - Eksporter stanów magazynowych";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Wizrad_FormClosing);
+            this.Load += new System.EventHandler(this.Wizrad_Load);
             this.Shown += new System.EventHandler(this.Wizrad_Shown);
             this.Resize += new System.EventHandler(this.Wizrad_Resize);
             this.panelWyslij.ResumeLayout(false);

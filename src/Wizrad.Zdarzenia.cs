@@ -550,7 +550,7 @@ namespace zensatia
             return img;
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void Wizrad_FormClosing(object sender, FormClosingEventArgs e)
         {
             
 
@@ -826,9 +826,9 @@ namespace zensatia
 
             SekundUplynelo++;
 
-            int ileZostaloSekund = ((int)numericUpDownAutoImport.Value) * 60;
+            int coIleSekund = ((int)numericUpDownAutoImport.Value) * 60;
 
-            if (SekundUplynelo >= ileZostaloSekund)
+            if (SekundUplynelo >= coIleSekund)
             {
                 this.buttonEksportuj_Click(null, null);
                 SekundUplynelo = 0;
@@ -905,7 +905,7 @@ namespace zensatia
 
 
 
-        private void notifyIcon1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void notifyIcon1_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             ZakonczonoPowrotZNotify = false;
 

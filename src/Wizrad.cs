@@ -118,7 +118,7 @@ namespace zensatia
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Wizrad_Load(object sender, EventArgs e)
         {
             if (demo)
             {
