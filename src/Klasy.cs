@@ -370,8 +370,8 @@ namespace zensatia
                     {
                         ftpClient.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                         byte[] fileData = ftpClient.DownloadData(FTP_Serwer + "/" + nazwaPliku);
-                        Directory.CreateDirectory(Path.GetTempPath() + @FolderTemp);
-                        string path = Path.GetTempPath() + @FolderTemp + @"\" + nazwaPliku;
+                        Directory.CreateDirectory(Path.GetTempPath() + FolderTemp);
+                        string path = Path.GetTempPath() + FolderTemp + @"\" + nazwaPliku;
                         using (var fileStream = File.Create(path))
                         {
                             fileStream.Write(fileData, 0, fileData.Length);
@@ -395,8 +395,8 @@ namespace zensatia
                 {
                     ftpClient.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                     byte[] fileData = ftpClient.DownloadData(FTP_Serwer + "/" + nazwaPliku);
-                    Directory.CreateDirectory(Path.GetTempPath() + @FolderTemp + @"\import");
-                    string path = Path.GetTempPath() + @FolderTemp + @"\import\" + nazwaPliku;
+                    Directory.CreateDirectory(Path.GetTempPath() + FolderTemp + @"\import");
+                    string path = Path.GetTempPath() + FolderTemp + @"\import\" + nazwaPliku;
                     using (var fileStream = File.Create(path))
                     {
                         fileStream.Write(fileData, 0, fileData.Length);
@@ -415,8 +415,8 @@ namespace zensatia
                 {
                     ftpClient.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                     byte[] fileData = ftpClient.DownloadData(FTP_Serwer + "/" + plikF);
-                    Directory.CreateDirectory(Path.GetTempPath() + @FolderTemp + @"\import");
-                    string path = Path.GetTempPath() + @FolderTemp + @"\import\" + plikF;
+                    Directory.CreateDirectory(Path.GetTempPath() + FolderTemp + @"\import");
+                    string path = Path.GetTempPath() + FolderTemp + @"\import\" + plikF;
                     using (var fileStream = File.Create(path))
                     {
                         fileStream.Write(fileData, 0, fileData.Length);
@@ -448,13 +448,13 @@ namespace zensatia
 
         public string PobierzKatalogTemp()
         {
-            return Path.GetTempPath() + @FolderTemp + @"\";
+            return Path.GetTempPath() + FolderTemp + @"\";
         }
         public void WyczyscTemp()
         {
             try
             {
-                Directory.Delete(Path.GetTempPath() + @FolderTemp + @"\", true);
+                Directory.Delete(Path.GetTempPath() + FolderTemp + @"\", true);
             }
             catch (Exception)
             {

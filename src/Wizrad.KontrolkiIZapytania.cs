@@ -610,7 +610,6 @@ namespace zensatia
         {
             List<string> result = new List<string>();
 
-            string temp = "";
             ADODB.Recordset rs = new ADODB.Recordset();
             string sql = "SELECT DISTINCT ob_NumerSeryjny, ob_TowId FROM dok_Pozycja WHERE ob_TowId = " + idTw.ToString() +
                 " and ob_NumerSeryjny != '' and ob_NumerSeryjny is not null and ob_NumerSeryjny != '(z wielu dostaw)'";
@@ -621,8 +620,7 @@ namespace zensatia
 
             while (!rs.EOF)
             {
-                temp = rs.Fields["ob_NumerSeryjny"].Value.ToString();
-                result.Add(temp);
+                result.Add(rs.Fields["ob_NumerSeryjny"].Value.ToString());
                 rs.MoveNext();
             }
             rs.Close();

@@ -17,7 +17,7 @@ namespace zensatia
             Zatrzymano = false;
             idsTw = new List<int>();
 
-            backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("=== Rozpoczeto ===", ERodzajInfo.Naglowek));
+            backgroundWorker1.ReportProgress(0, new WiadomoscLoga("=== Rozpoczeto ===", ERodzajInfo.Naglowek));
 
             #region TOWARY DO EKSPORTU
             try
@@ -26,10 +26,10 @@ namespace zensatia
             }
             catch (Exception ex)
             {
-                backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Błąd podczas pobierania towarów: " + ex.Message, ERodzajInfo.Blad));
+                backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Błąd podczas pobierania towarów: " + ex.Message, ERodzajInfo.Blad));
             }
 
-            backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Ilość kartotek do eksportu: " + idsTw.Count, ERodzajInfo.Sukces));
+            backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Ilość kartotek do eksportu: " + idsTw.Count, ERodzajInfo.Sukces));
             #endregion
 
 
@@ -199,7 +199,7 @@ namespace zensatia
 
                                 #endregion
                             }
-                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Błąd podczas odczytywania nazwy grupy kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
+                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania nazwy grupy kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
 
 
                             if (uiSettings.TwUwagi)
@@ -222,7 +222,7 @@ namespace zensatia
                                 {
                                     if (DBNull.Value.Equals(tw_.DostawcaId) == false)
                                     {
-                                        if (isExcel) { ws.Cells[globalWiersz, kolumnaRow++].Value = (object)this.getSymbolDostawcy(tw_.DostawcaId); }
+                                        if (isExcel) { ws.Cells[globalWiersz, kolumnaRow++].Value = this.getSymbolDostawcy(tw_.DostawcaId); }
                                         if (isXml) { prod.Dostawca = this.getSymbolDostawcy(tw_.DostawcaId); }
                                     }
                                     else
@@ -234,7 +234,7 @@ namespace zensatia
 
                                 #endregion
                             }
-                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Błąd podczas odczytywania dostawcy kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
+                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania dostawcy kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
 
                             try
                             {
@@ -244,7 +244,7 @@ namespace zensatia
                                 {
                                     if (DBNull.Value.Equals(tw_.ProducentId) == false)
                                     {
-                                        if (isExcel) { ws.Cells[globalWiersz, kolumnaRow++].Value = (object)this.getSymbolDostawcy(tw_.ProducentId); }
+                                        if (isExcel) { ws.Cells[globalWiersz, kolumnaRow++].Value = this.getSymbolDostawcy(tw_.ProducentId); }
                                         if (isXml) { prod.Producent = this.getSymbolDostawcy(tw_.ProducentId); }
                                     }
                                     else
@@ -255,7 +255,7 @@ namespace zensatia
                                 }
                                 #endregion
                             }
-                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Błąd podczas odczytywania producenta kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
+                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania producenta kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
 
                             if (uiSettings.TwJm)
                             {
@@ -275,7 +275,7 @@ namespace zensatia
 
                                 #endregion
                             }
-                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Błąd podczas odczytywania stawki VAT kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
+                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania stawki VAT kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
 
                             if (uiSettings.TwKodKreskowy)
                             {
@@ -321,7 +321,7 @@ namespace zensatia
 
                             if (uiSettings.TwCenaKartotekowa)
                             {
-                                if (isExcel) { ws.Cells[globalWiersz, kolumnaRow++].Value = (object)tw_.CenaKartotekowa; }
+                                if (isExcel) { ws.Cells[globalWiersz, kolumnaRow++].Value = tw_.CenaKartotekowa; }
                                 if (isXml) { prod.CenaKartotekowa = tw_.CenaKartotekowa.ToString(); }
                             }
 
@@ -348,7 +348,7 @@ namespace zensatia
                                     }
                                 }
                             }
-                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Błąd podczas odczytywania ceny 1 kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
+                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania ceny 1 kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
 
                             try
                             {
@@ -370,7 +370,7 @@ namespace zensatia
                                     }
                                 }
                             }
-                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Błąd podczas odczytywania ceny 2 kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
+                            catch (Exception ex) { backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania ceny 2 kartoteki \"" + tw_.Symbol + "\": " + ex.Message, ERodzajInfo.Blad)); }
 
                             #endregion
 
@@ -477,7 +477,7 @@ namespace zensatia
 
                     catch (Exception ex)
                     {
-                        backgroundWorker1.ReportProgress(0, (dynamic)new WiadomoscLoga("Błąd eksportu przy ID=" + idsTw[i] + ": " + ex.Message, ERodzajInfo.Blad));
+                        backgroundWorker1.ReportProgress(0, new WiadomoscLoga("Błąd eksportu przy ID=" + idsTw[i] + ": " + ex.Message, ERodzajInfo.Blad));
                     }
 
                     #endregion

@@ -528,8 +528,7 @@ namespace zensatia
             string ip = "nie pobrano";
             try
             {
-                string ip_async = await Task.Run(() => ApiZenrilor.GetPublicIP());
-                ip = ip_async;
+                ip = await Task.Run(() => ApiZenrilor.GetPublicIP());
             }
             catch
             {
