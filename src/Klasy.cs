@@ -390,7 +390,7 @@ namespace zensatia
 
             if (nazwaPliku != null)
             {
-                //1. Pobierz plik o wskazanej nazwie z FTP
+                //Pobierz plik o wskazanej nazwie z FTP
                 using (WebClient ftpClient = new KlientFTP { SSL = FTP_SSL })
                 {
                     ftpClient.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);

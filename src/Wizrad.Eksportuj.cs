@@ -169,7 +169,7 @@ namespace zensatia
                             linkLabelKup.Visible = false;
                         }
 
-                        // Disable the hide timer
+                        // Wyłącz odliczanie do automatycznego eksportu
                         timer1.Enabled = false;
 
                         backgroundWorker1.RunWorkerAsync();
