@@ -261,7 +261,7 @@ namespace zensatia
                 rs.Close();
 
             }
-            catch (Exception) { }
+            catch (Exception ex) { throw new Exception("Błąd pobierania cechy: " + ex.Message, ex); }
             return idCechy;
         }
 
@@ -286,7 +286,7 @@ namespace zensatia
                 rs.Close();
 
             }
-            catch (Exception) { }
+            catch (Exception ex) { throw new Exception("Błąd pobierania grupy: " + ex.Message, ex); }
             return idGrupy;
         }
         private void getTwParametry()

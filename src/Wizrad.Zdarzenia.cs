@@ -458,21 +458,19 @@ namespace zensatia
                         }
 
                     }
-
-
-                    
-                    try
-                    {
-                        excel.Dispose();
-                    }
-                    catch (Exception)
-                    {
-
-
-                    }
                 }
             }
 
+            try
+            {
+                excel.Dispose();
+                excelKomplety.Dispose();
+            }
+            catch (Exception)
+            {
+
+
+            }
 
             if (uiSettings.UruchamiajEksportAutomatycznie)
             {

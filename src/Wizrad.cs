@@ -41,8 +41,8 @@ namespace zensatia
             {
                 try
                 {
-                    int obecna_wersja = int.Parse(UstawieniaGlobalne.Wersja.Replace(".", ""));
-                    int najnowsza_wersja = int.Parse(UstawieniaGlobalne.InfoOWersji[0].Replace(".", ""));
+                    Version obecna_wersja = new Version(UstawieniaGlobalne.Wersja);
+                    Version najnowsza_wersja = new Version(UstawieniaGlobalne.InfoOWersji[0]);
                     if (najnowsza_wersja == obecna_wersja)
                     {
                         labelWersja.LinkColor = Color.DarkGreen;
@@ -481,9 +481,9 @@ namespace zensatia
                 uiSettings.TwCenyBrutto = checkBoxTwCenyBrutto.Checked;
                 uiSettings.TwCenaKartotekowa = checkBoxTwCenaKartotekowa.Checked;
                 uiSettings.TwCena1 = checkBoxTwCena1.Checked;
-                uiSettings.TwCena1_Idx = (int)comboBoxTwCena1.SelectedValue;
+                uiSettings.TwCena1_Idx = (int?)comboBoxTwCena1.SelectedValue ?? uiSettings.TwCena1_Idx;
                 uiSettings.TwCena2 = checkBoxTwCena2.Checked;
-                uiSettings.TwCena2_Idx = (int)comboBoxTwCena2.SelectedValue;
+                uiSettings.TwCena2_Idx = (int?)comboBoxTwCena2.SelectedValue ?? uiSettings.TwCena2_Idx;
                 uiSettings.TwPole1 = checkBoxTwPole1.Checked;
                 uiSettings.TwPole2 = checkBoxTwPole2.Checked;
                 uiSettings.TwPole3 = checkBoxTwPole3.Checked;
@@ -520,7 +520,10 @@ namespace zensatia
                     xs.Serialize(fs, uiSettings);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                DodajLog(new WiadomoscLoga("Błąd podczas zapisywania ustawień: " + ex.Message, ERodzajInfo.Blad));
+            }
         }
 
         async void WyslijLog()

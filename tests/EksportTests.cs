@@ -153,6 +153,35 @@ namespace tests
         }
 
         [Fact]
+        public void BladBazyPrzyWyborzeCechyLubGrupyWLogu()
+        {
+            UI(() =>
+            {
+                Wizrad w = Okno();
+                NaDysk(w, "checkBoxDyskCsv");
+                using (MySqlConnector.MySqlConnection baza = Baza())
+                {
+                    // the feature's and the group's ids cannot be read
+                    Sql(baza, "RENAME TABLE sl_CechaTw TO sl_CechaTw_x, sl_GrupaTw TO sl_GrupaTw_x");
+                    try
+                    {
+                        Ustaw(w, "radioButtonExpCecha");
+                        Eksportuj(w);
+                        Assert.StartsWith("Błąd podczas pobierania towarów: Błąd pobierania cechy: ", Log(w)[1]);
+                        Ustaw(w, "radioButtonExpGrupa");
+                        Eksportuj(w);
+                        Assert.StartsWith("Błąd podczas pobierania towarów: Błąd pobierania grupy: ", Log(w)[1]);
+                    }
+                    finally
+                    {
+                        Sql(baza, "RENAME TABLE sl_CechaTw_x TO sl_CechaTw, sl_GrupaTw_x TO sl_GrupaTw");
+                    }
+                }
+                Zamknij(w);
+            });
+        }
+
+        [Fact]
         public void DaneTowarowCenyIPolaWlasne()
         {
             UI(() =>

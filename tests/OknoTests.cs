@@ -18,14 +18,17 @@ namespace tests
                 StringWriter stderr = new StringWriter();
                 TextWriter poprzedni = Console.Error;
                 Console.SetError(stderr);
+                UstawieniaGlobalne.InfoOWersji = new[] { "1.10" };
                 Wizrad w = Okno();
+                UstawieniaGlobalne.InfoOWersji = null;
                 Czekaj(() => stderr.ToString().Contains("expStany_GT"));
                 Console.SetError(poprzedni);
 
                 Assert.Equal("ZENRILOR - Eksporter stanów magazynowych - Hurtownia Przykładowa Sp. z o.o. [1.80], Szef", w.Text);
                 Assert.Equal(new[] { "Wersja demo", "Wybierz ponownie magazyny" }, Komunikaty);
                 Assert.True(K<LinkLabel>(w, "linkLabelKup").Visible);
-                Assert.Equal("Wersja: " + UstawieniaGlobalne.Wersja, K<LinkLabel>(w, "labelWersja").Text);
+                // 1.10 is newer than 1.4.4
+                Assert.Equal("Wersja: " + UstawieniaGlobalne.Wersja + " (jest już 1.10)", K<LinkLabel>(w, "labelWersja").Text);
                 Assert.Contains(";demo;" + UstawieniaGlobalne.Wersja + ";", stderr.ToString());
                 Assert.Contains("Hurtownia Przykładowa Sp. z o.o.", stderr.ToString());
                 ListView logi = K<ListView>(w, "listViewLogi");
@@ -96,6 +99,8 @@ namespace tests
                 Assert.Contains("<ExpGrupaNazwa>Ogród</ExpGrupaNazwa>", xml);
                 Assert.Contains("<string>HUR</string>", xml);
 
+                // a price level whose name was cleared in Subiekt leaves its list without a choice
+                File.WriteAllText(UstawieniaGlobalne.SciezkaUstawienUI, xml.Replace("<TwCena2_Idx>2<", "<TwCena2_Idx>9<"));
                 Komunikaty.Clear();
                 w = Okno(false);
                 Assert.True(K<CheckBox>(w, "checkBoxTwOpis").Checked);
@@ -106,7 +111,9 @@ namespace tests
                 Assert.Equal(15, K<NumericUpDown>(w, "numericUpDownAutoImport").Value);
                 Assert.Equal(new[] { false, true }, w.wybraneMagazyny.Select(m => m.Wybrany));
                 Assert.Equal(new[] { "Wersja demo" }, Komunikaty);
+                K<CheckBox>(w, "checkBoxTwOpis").Checked = false;
                 Zamknij(w);
+                Assert.Contains("<TwOpis>false</TwOpis>", File.ReadAllText(UstawieniaGlobalne.SciezkaUstawienUI));
             });
         }
 
